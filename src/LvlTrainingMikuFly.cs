@@ -1,0 +1,61 @@
+using UnityEngine;
+using System.Collections;
+
+using UnitySampleAssets.Characters.ThirdPerson;
+
+
+/// <summary>
+/// Each player entry starts a new 10 second coroutine, so entering again while one runs lets the
+/// first end re-enable control early.
+/// </summary>
+public class LvlTrainingMikuFly : MonoBehaviour 
+{
+
+	//------------------------------------------------
+
+	public Animator anim;//----------- Animacion
+
+	//------------------------------------------------
+
+	IEnumerator MyMethod()
+	{
+		anim.SetBool ("Luciernagas", true);
+		gameObject.GetComponent<AudioSource>().Play();//---------------------- Sound
+
+		// Input is cut and head look weight zeroed so the player stays still while the
+		// "Luciernagas" animation plays.
+		GameObject.Find ("miku").GetComponent<ThirdPersonUserControl>().enabled = false;
+		GameObject.Find ("miku").GetComponent<ThirdPersonCharacter>().lookWeight = 0;
+	
+		
+		yield return new WaitForSeconds(10);
+		
+		anim.SetBool ("Luciernagas", false);
+		
+		// Restores control and full look weight only after the wait; if this object is disabled
+		// mid-wait, control stays off.
+		GameObject.Find ("miku").GetComponent<ThirdPersonUserControl>().enabled = true;
+		GameObject.Find ("miku").GetComponent<ThirdPersonCharacter>().lookWeight = 1;
+	
+			
+	}//-----------0 IEnumerator
+
+
+	//-------------------------------------------
+
+	void OnTriggerEnter (Collider other) 
+	{
+
+		if (other.gameObject.tag == "Player") 
+		{
+			StartCoroutine(MyMethod());
+			
+		}//-------------------other
+
+
+
+	}//---------------------------------
+
+	//-------------------------------------------
+
+}
