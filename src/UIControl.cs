@@ -180,7 +180,7 @@ public class UIControl : MonoBehaviour {
 	/// clears the other so presses alternate.
 	/// </summary>
 	bool swbig;
-	bool swsmall;
+	public bool swsmall;
 
 	void BtnBig(){
 		if(swbig == false)

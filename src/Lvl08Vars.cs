@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// The jug puzzle's state on "vars": the litres in the big (5 L) and the small (3 L) jug.
+/// </summary>
+public class Lvl08Vars : MonoBehaviour
+{
+	public float varb;
+	public float vars;
+}
