@@ -15,7 +15,7 @@ public class Lvl03G01UIControl : MonoBehaviour {
 		if(GameObject.Find ("PivotGun").GetComponent<Lvl03G01RotaCanon>().enabled == true){
 			try {
 				// A failed read counts as 0; only a saved value of exactly 1 means solved.
-				G01Estado = Load.LoadFloat("Lvl02Game01");
+				G01Estado = Load.LoadFloat("Lvl03Game01");
 			} catch {
 				G01Estado = 0;
 			}

@@ -31,12 +31,13 @@ public class Lvl03MikuStart : MonoBehaviour
 			swp = 0;
 		}
 		// 7 or 8 means a saved position exists, so the character and camera are restored;
-		// otherwise the start position is saved and marked with 7.
+		// otherwise the start positions are saved and marked with 7.
 		if(swp == 7f || swp == 8f){
 			Load.LoadPos("MikuPos",MikuPos);
   			Load.LoadPos("CamPos", Mcam2);
 		}else{
 			Save.SavePos("MikuPos",MikuPos);
+			Save.SavePos("CamPos", Mcam2);
 			Save.SaveFloat( "PosiCheck", 7f );
 		}
 		StartCoroutine (MyMethod());

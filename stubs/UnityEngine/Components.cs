@@ -47,6 +47,7 @@ namespace UnityEngine
 		public float pitch = 1f;
 		public float volume = 1f;
 		public void Play() { isPlaying = true; }
+		public void Pause() { isPlaying = false; }
 		public void Stop() { isPlaying = false; }
 	}
 
