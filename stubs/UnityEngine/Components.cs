@@ -11,8 +11,9 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Color color = Color.white;
-		public Texture mainTexture;
 		internal readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
+		// The "_MainTex" texture, as in Unity.
+		public Texture mainTexture { get { textures.TryGetValue("_MainTex", out Texture t); return t; } set { textures["_MainTex"] = value; } }
 		public void SetTexture(string propertyName, Texture value) { textures[propertyName] = value; }
 	}
 
