@@ -103,6 +103,7 @@ public class Lvl07MikuXmas : MonoBehaviour {
 			} else if (name == "BoxAchiv2") {
 			
 				GameObject.Find("Boxs").GetComponent<AudioSource>().Play();
+				GameObject.Find ("BoxGifts").GetComponent<Lvl07Vars> ().CountChibiOk=1;
 
 				// A failed load counts as not yet earned, so the achievement window is shown.
 				try{

@@ -15,13 +15,13 @@ public class Lvl08PosIni : MonoBehaviour
 		
 		if(other.gameObject.tag == "Player")
 		{
-			// A hidden PNube01 sends the player back to "MikuPos". A visible one sends the player
-			// to "MikuPos2".
+			// Hidden PNube01 or visible, the player goes back to the last checkpoint, "MikuPos";
+			// the checkpoints of the cloud phase (Partitura23, 24) save it too.
 			if(GameObject.Find("PNube01").GetComponent<MeshRenderer>().enabled == false){
 			Load.LoadPos ("MikuPos", MikuPos);
 			}
 			else{
-				Load.LoadPos("MikuPos2", MikuPos);
+				Load.LoadPos("MikuPos", MikuPos);
 			}
 			GameObject.Find ("MikuCaeNo").GetComponent<AudioSource> ().Play ();
 		}
