@@ -19,6 +19,7 @@ public abstract class GameTest : IDisposable
 	{
 		Player.Clear();
 		Player.PrefsPath = prefs;
+		made = 0;
 	}
 
 	public void Dispose()
