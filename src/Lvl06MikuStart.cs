@@ -46,6 +46,7 @@ public class Lvl06MikuStart : MonoBehaviour {
 			Save.SavePos ("MikuPos", MikuPos);
 			Save.SaveFloat ("PosiCheck", 11.0f);
 		}
+		StartCoroutine(MyMethod());
 		
 	}
 		
