@@ -36,7 +36,7 @@ public class Lvl04MikuStart : MonoBehaviour {
 						swp = 0;
 						}
 				// A PosiCheck value of 9 restores a saved position; otherwise the current position
-				// is saved and PosiCheck is set to 11.
+				// is saved and PosiCheck is set to 9.
 				if (swp==9)
 					{
 					Load.LoadPos ("MikuPos",MikuPos);
@@ -44,7 +44,7 @@ public class Lvl04MikuStart : MonoBehaviour {
 					else
 						{
 						Save.SavePos ("MikuPos", MikuPos);
-						Save.SaveFloat ("PosiCheck",11 );
+						Save.SaveFloat ("PosiCheck",9 );
 						}
 
 				StartCoroutine(MyMethod());
