@@ -81,15 +81,15 @@ public class PuzzleLetras : MonoBehaviour {
 			}
 
 
-		// Door01 moves +x and Door02 moves -x at 0.3 units per second until each passes its limit;
-		// swp is never cleared, so the doors keep being checked every frame.
-		if (Door01.transform.position.x >= -2.5) {
+		// Door01 moves +x and Door02 moves -x at 0.3 units per second until each passes its limit
+		// (x -2.5 and x 11); swp is never cleared, so the doors keep being checked every frame.
+		if (Door01.transform.position.x <= -2.5) {
 				Door01.transform.Translate(Time.deltaTime * 0.3f, 0,0,Space.World);
 		
 			d1 = 1;
 		}
 
-		if (Door02.transform.position.x <= 11f) {
+		if (Door02.transform.position.x >= 11f) {
 
 			Door02.transform.Translate(Time.deltaTime * -0.3f, 0,0,Space.World);
 

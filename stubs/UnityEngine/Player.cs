@@ -111,7 +111,7 @@ namespace UnityEngine
 		/// <summary>Empties the world: no objects, time 0, no scene asked for.</summary>
 		public static void Clear()
 		{
-			foreach (GameObject go in objects) go.destroyed = true;
+			foreach (GameObject go in objects) { go.destroyed = true; foreach (Component c in go.components) c.destroyed = true; }
 			objects.Clear(); coroutines.Clear(); destroyQueue.Clear(); touching.Clear(); Drawn.Clear(); Errors.Clear();
 			pendingScene = null; Scene = null; Quit = false; click = null; clicking = false; Time.time = 0f;
 		}

@@ -45,7 +45,7 @@ namespace UnitySampleAssets.Scripts
 
             // Only PosiCheck values 1, 2 and 3 restore the saved player and camera positions. A
             // value of 0, no save, or any other value stores the current positions as the new
-            // start.
+            // start, marked as PosiCheck 1.
             if (swp == 1 || swp == 2 || swp == 3)
             {
                 
@@ -68,6 +68,7 @@ namespace UnitySampleAssets.Scripts
 
                 Save.SavePos("MikuPos", MikuPos);
                 Save.SavePos("CamPos", Mcam2);
+                Save.SaveFloat("PosiCheck", 1);
             }
 
             // The greeting plays on every start, restored or not. Saludar and the subtitle are
