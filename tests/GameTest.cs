@@ -41,6 +41,14 @@ public abstract class GameTest : IDisposable
 		return go.GetComponent<T>() ?? go.AddComponent<T>();
 	}
 
+	/// <summary>An object whose collider (a box if it has none) is a trigger.</summary>
+	protected static GameObject Trigger(string name, params Type[] components)
+	{
+		GameObject go = Obj(name, components);
+		(go.GetComponent<Collider>() ?? go.AddComponent<BoxCollider>()).isTrigger = true;
+		return go;
+	}
+
 	/// <summary>A click on the object, through a main camera looking along +z.</summary>
 	protected static void Click(GameObject target)
 	{

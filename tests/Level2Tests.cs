@@ -188,7 +188,7 @@ public class Level2Tests : GameTest
 		speaker.audio4 = Comp<AudioSource>("OddsEnds");
 		speaker.camodds1 = Comp<Camera>("CamOdds1");
 		speaker.camodds2 = Comp<Camera>("CamOdds2");
-		speaker.camodds1.tag = speaker.camodds2.tag = "MainCamera";
+		speaker.camodds1.gameObject.tag = speaker.camodds2.gameObject.tag = "MainCamera";
 		speaker.camodds2.enabled = false;
 		return speaker;
 	}

@@ -6,13 +6,6 @@ using Xunit;
 
 public class Level3Tests : GameTest
 {
-	static GameObject Trigger(string name, params System.Type[] types)
-	{
-		GameObject go = Obj(name, types);
-		(go.GetComponent<Collider>() ?? go.AddComponent<BoxCollider>()).isTrigger = true;
-		return go;
-	}
-
 	static void Leave(GameObject player)
 	{
 		player.transform.position = new Vector3(-1000, 0, 0);
@@ -247,7 +240,7 @@ public class Level3Tests : GameTest
 		canon.enabled = false;
 		canon.launchb = Comp<AudioSource>("launch");
 		canon.projectile = Comp<Rigidbody>("ball", typeof(SphereCollider));
-		canon.projectile.tag = "CanonBola";
+		canon.projectile.gameObject.tag = "CanonBola";
 		Lvl03G01RotaCanon rota = Comp<Lvl03G01RotaCanon>("PivotGun");
 		rota.enabled = false;
 		rota.BallCan = canon.gameObject;
@@ -381,7 +374,7 @@ public class Level3Tests : GameTest
 		canon.enabled = false;
 		canon.launchb = Comp<AudioSource>("launch");
 		canon.projectile = Comp<Rigidbody>("ball", typeof(SphereCollider));
-		canon.projectile.tag = "CanonBola";
+		canon.projectile.gameObject.tag = "CanonBola";
 		canon.projectile.transform.position = new Vector3(-189.3313f, -1.968245f, 171.1816f);
 		canon.WallBall = Obj("WallBall", typeof(BoxCollider));
 		Lvl03G03RotaCanon rota = Comp<Lvl03G03RotaCanon>("CanonLine003");

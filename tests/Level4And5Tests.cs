@@ -7,13 +7,6 @@ using Xunit;
 
 public class Level4And5Tests : GameTest
 {
-	static GameObject Trig(string name, params Type[] types)
-	{
-		GameObject go = Obj(name, types);
-		(go.GetComponent<Collider>() ?? go.AddComponent<BoxCollider>()).isTrigger = true;
-		return go;
-	}
-
 	/// <summary>A hoMove on a straight path of the given length along z, calling the message at its end.</summary>
 	static hoMove Mover(string name, float length, string message, params Type[] more)
 	{
@@ -141,7 +134,7 @@ public class Level4And5Tests : GameTest
 		ThirdPersonUserControl walk = miku.AddComponent<ThirdPersonUserControl>();
 		miku.AddComponent<ThirdPersonCharacter>();
 		Comp<TexturasSheets>("Partituras");
-		Lvl04ScopeTrig trig = Trig("TrigScope", typeof(Lvl04ScopeTrig)).GetComponent<Lvl04ScopeTrig>();
+		Lvl04ScopeTrig trig = Trigger("TrigScope", typeof(Lvl04ScopeTrig)).GetComponent<Lvl04ScopeTrig>();
 		trig.cam1 = Comp<Camera>("cam1");
 		trig.cam2 = Comp<Camera>("cam2");
 		trig.cam2.enabled = false;
@@ -167,7 +160,7 @@ public class Level4And5Tests : GameTest
 		sheet12.enabled = false;
 		GameObject Ring(int status)
 		{
-			GameObject ring = Trig("Ring" + status, typeof(Lvl04RadarTrig));
+			GameObject ring = Trigger("Ring" + status, typeof(Lvl04RadarTrig));
 			ring.tag = "Status" + status;
 			ring.GetComponent<Lvl04RadarTrig>().radares = radar;
 			ring.GetComponent<Lvl04RadarTrig>().rs = trig.gameObject;
@@ -218,9 +211,9 @@ public class Level4And5Tests : GameTest
 		Animator anim = miku.GetComponent<Animator>();
 		hoMove deer = Mover("deer", 100, "", typeof(AudioSource));
 		hoMove rabbit = Mover("rabbit", 100, "");
-		GameObject deerTrig = Trig("PlaneTrigDeer01", typeof(Lvl04MoveDeer));
-		GameObject rabbitTrig = Trig("PlaneTrigRabbit01", typeof(Lvl04MoveRabbit));
-		Lvl04TrigBearBig bear = Trig("PlaneTrigOsoBig01", typeof(Lvl04TrigBearBig)).GetComponent<Lvl04TrigBearBig>();
+		GameObject deerTrig = Trigger("PlaneTrigDeer01", typeof(Lvl04MoveDeer));
+		GameObject rabbitTrig = Trigger("PlaneTrigRabbit01", typeof(Lvl04MoveRabbit));
+		Lvl04TrigBearBig bear = Trigger("PlaneTrigOsoBig01", typeof(Lvl04TrigBearBig)).GetComponent<Lvl04TrigBearBig>();
 		bear.bear = Obj("bear", typeof(AudioSource), typeof(Animation));
 		bear.animbear = bear.bear.GetComponent<Animation>();
 		bear.anim = anim;
@@ -257,7 +250,7 @@ public class Level4And5Tests : GameTest
 		Save.SaveFloat("PartiCheck10", 1);
 		Save.SaveFloat("PartiCheck11", 1);
 		Comp<BoxCollider>("TPisoTrain2").enabled = false;
-		Lvl04SwithTren train = Trig("TPisoTrain", typeof(Lvl04SwithTren)).GetComponent<Lvl04SwithTren>();
+		Lvl04SwithTren train = Trigger("TPisoTrain", typeof(Lvl04SwithTren)).GetComponent<Lvl04SwithTren>();
 		train.Textura01 = new Texture { name = "load5" };
 		MeshRenderer img = LoadingScreen();
 		Player.Frame();
@@ -282,9 +275,9 @@ public class Level4And5Tests : GameTest
 		Save.SaveInt("Saveparti", 9);
 		TexturasSheets sheets = Comp<TexturasSheets>("Partituras", typeof(AudioSource));
 		sheets.Par10Tex = new Texture { name = "par10" };
-		GameObject s10 = Trig("Partitura10", typeof(Partitura10), typeof(AudioSource));
-		GameObject s11 = Trig("Partitura11", typeof(Partitura11), typeof(AudioSource));
-		GameObject s12 = Trig("Partitura12", typeof(Partitura12), typeof(SphereCollider), typeof(AudioSource));
+		GameObject s10 = Trigger("Partitura10", typeof(Partitura10), typeof(AudioSource));
+		GameObject s11 = Trigger("Partitura11", typeof(Partitura11), typeof(AudioSource));
+		GameObject s12 = Trigger("Partitura12", typeof(Partitura12), typeof(SphereCollider), typeof(AudioSource));
 		Obj("PlaneTrigOsoBig01");
 		Obj("PuzzleRadar");
 		// The bridge in place starts the cub, and the cub at its end starts its father.
@@ -334,7 +327,7 @@ public class Level4And5Tests : GameTest
 		Comp<TexturasSheets>("Partituras", typeof(AudioSource));
 		Text label = Comp<Text>("TextoSetas");
 		Animator cat = Comp<Animator>("CatSetas");
-		Lvl05CatsSaluda saluda = Trig("TCatSetas", typeof(Lvl05CatsSaluda)).GetComponent<Lvl05CatsSaluda>();
+		Lvl05CatsSaluda saluda = Trigger("TCatSetas", typeof(Lvl05CatsSaluda)).GetComponent<Lvl05CatsSaluda>();
 		saluda.animcat = cat;
 		saluda.animiku = miku.GetComponent<Animator>();
 		saluda.textosetas = label;
@@ -342,7 +335,7 @@ public class Level4And5Tests : GameTest
 		foreach (string s in new[] { "CatSaluda1", "CatSaluda2", "CatSaluda3", "CatLand", "CatTalk", "CatHappy", "CatAngry", "Enviroment", "Partitura14" }) Comp<AudioSource>(s);
 		Image icon = Comp<Image>("ImageSeta");
 		icon.enabled = false;
-		Partitura14 sheet = Trig("BarrelParti14", typeof(Partitura14), typeof(CapsuleCollider)).GetComponent<Partitura14>();
+		Partitura14 sheet = Trigger("BarrelParti14", typeof(Partitura14), typeof(CapsuleCollider)).GetComponent<Partitura14>();
 		sheet.animcatangry = cat;
 		sheet.textosetas = label;
 		Obj("nextlevel01", typeof(ParticleSystem));
@@ -351,7 +344,7 @@ public class Level4And5Tests : GameTest
 		GameObject[] setas = new GameObject[5];
 		for (int i = 0; i < 5; i++)
 		{
-			setas[i] = Trig("Seta0" + (i + 1), typeof(Lvl05TrigerMisiones));
+			setas[i] = Trigger("Seta0" + (i + 1), typeof(Lvl05TrigerMisiones));
 			setas[i].GetComponent<Lvl05TrigerMisiones>().textosetas = label;
 		}
 		Player.Frame();
@@ -390,7 +383,7 @@ public class Level4And5Tests : GameTest
 		GameObject[] crystals = new GameObject[3];
 		for (int i = 0; i < 3; i++)
 		{
-			crystals[i] = Trig("CrystalOre0" + (i + 1), typeof(Lvl05TrigerCrystal));
+			crystals[i] = Trigger("CrystalOre0" + (i + 1), typeof(Lvl05TrigerCrystal));
 			crystals[i].GetComponent<Lvl05TrigerCrystal>().ach9 = new Texture { name = "ach9" };
 		}
 		Player.Frame();
@@ -411,13 +404,13 @@ public class Level4And5Tests : GameTest
 	{
 		GameObject miku = Miku5().gameObject;
 		ThirdPersonCharacter walk = miku.GetComponent<ThirdPersonCharacter>();
-		Lvl05GetCatEars guardian = Trig("TrigerCatGuardian", typeof(Lvl05GetCatEars), typeof(AudioSource)).GetComponent<Lvl05GetCatEars>();
+		Lvl05GetCatEars guardian = Trigger("TrigerCatGuardian", typeof(Lvl05GetCatEars), typeof(AudioSource)).GetComponent<Lvl05GetCatEars>();
 		guardian.animcat1 = Comp<Animator>("cat1");
 		guardian.animcat2 = Comp<Animator>("cat2");
 		guardian.animiku = miku.GetComponent<Animator>();
 		guardian.Mensaje01 = new Texture { name = "stop" };
 		guardian.Mensaje02 = new Texture { name = "pass" };
-		GameObject ears = Trig("CatEars2", typeof(Lvl05GetCatEars));
+		GameObject ears = Trigger("CatEars2", typeof(Lvl05GetCatEars));
 		ears.transform.parent = Obj("CatEars").transform;
 		MeshRenderer worn = Comp<MeshRenderer>("CatEarsMiku");
 		worn.enabled = false;
@@ -447,10 +440,10 @@ public class Level4And5Tests : GameTest
 		GameObject miku = Miku();
 		ThirdPersonUserControl walk = miku.AddComponent<ThirdPersonUserControl>();
 		ThirdPersonCharacter body = miku.AddComponent<ThirdPersonCharacter>();
-		Lvl05Fly fly = Trig("Fly", typeof(Lvl05Fly), typeof(AudioSource)).GetComponent<Lvl05Fly>();
+		Lvl05Fly fly = Trigger("Fly", typeof(Lvl05Fly), typeof(AudioSource)).GetComponent<Lvl05Fly>();
 		fly.anim = miku.GetComponent<Animator>();
 		AudioSource sun = Comp<AudioSource>("SunLight");
-		GameObject rabbitCat = Trig("RabbitCat", typeof(Lvl05TrigRabbitCat), typeof(AudioSource));
+		GameObject rabbitCat = Trigger("RabbitCat", typeof(Lvl05TrigRabbitCat), typeof(AudioSource));
 		Player.Frame();
 
 		Enter(miku, fly.gameObject);
@@ -473,7 +466,7 @@ public class Level4And5Tests : GameTest
 		GameObject miku = Miku();
 		Save.SaveFloat("Michiland", 1);
 		ParticleSystem glow = Comp<ParticleSystem>("nextlevel01");
-		Lvl05CheckPoint exit = Trig("nextlevel02", typeof(Lvl05CheckPoint)).GetComponent<Lvl05CheckPoint>();
+		Lvl05CheckPoint exit = Trigger("nextlevel02", typeof(Lvl05CheckPoint)).GetComponent<Lvl05CheckPoint>();
 		exit.GetComponent<BoxCollider>().enabled = false;
 		exit.Textura01 = new Texture { name = "load6" };
 		MeshRenderer img = LoadingScreen();

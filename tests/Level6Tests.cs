@@ -5,13 +5,6 @@ using Xunit;
 
 public class Level6Tests : GameTest
 {
-	static GameObject Trigger(string name, params System.Type[] types)
-	{
-		GameObject go = Obj(name, types);
-		(go.GetComponent<Collider>() ?? go.AddComponent<BoxCollider>()).isTrigger = true;
-		return go;
-	}
-
 	/// <summary>The sixteen puzzle cubes and "CubeFig"; each script gets vars and all the cubes, as in the inspector.</summary>
 	static Lvl06PuzzleImgVar Puzzle()
 	{

@@ -6,13 +6,6 @@ using Xunit;
 
 public class Level7To10Tests : GameTest
 {
-	static GameObject Trigger(string name, params Type[] types)
-	{
-		GameObject go = Obj(name, types);
-		(go.GetComponent<Collider>() ?? go.AddComponent<BoxCollider>()).isTrigger = true;
-		return go;
-	}
-
 	/// <summary>A music sheet pickup: its script, a trigger and its own sound.</summary>
 	static T Sheet<T>() where T : MonoBehaviour
 	{

@@ -13,7 +13,7 @@ public class SheetAndButtonTests : GameTest
 		Animator anim = Miku().GetComponent<Animator>();
 		GameObject sheet = Obj("Partitura01", typeof(Partitura01), typeof(BoxCollider), typeof(AudioSource));
 		sheet.GetComponent<BoxCollider>().isTrigger = true;
-		GameObject sheet2 = Obj("Partitura02", typeof(Partitura02), typeof(BoxCollider), typeof(AudioSource));
+		GameObject sheet2 = Obj("Partitura03", typeof(Partitura03), typeof(BoxCollider), typeof(AudioSource));
 		sheet2.GetComponent<BoxCollider>().isTrigger = true;
 		Player.Frame();
 

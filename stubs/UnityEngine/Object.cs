@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): objects, components, scripts and transforms.
 // Only the members that src/ calls, plus, for the host and the tests that play the Unity player's
-// part: the GameObject constructor, AddComponent, activeSelf and DontDestroyOnLoad.
+// part: the GameObject constructor and AddComponent.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -41,7 +41,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		public string tag = "Untagged";
-		public bool activeSelf { get; private set; } = true;
+		internal bool activeSelf = true;
 		internal bool kept;
 		internal readonly List<Component> components = new List<Component>();
 		public Transform transform { get; }
@@ -93,7 +93,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 
 		public T GetComponentInParent<T>()
