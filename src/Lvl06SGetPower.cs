@@ -47,7 +47,7 @@ public class Lvl06SGetPower : MonoBehaviour {
 						gameObject.GetComponent<MeshRenderer>().enabled = false;
 						gameObject.GetComponent<rotajuice>().enabled = false;
 						Destroy(GameObject.Find ("JuiceEfect"));
-						Destroy(gameObject, 10);
+						Destroy(GameObject.Find ("this.gameObject"), 10);
 						// swpw is read by Lvl06TouchCubes to allow pushing.
 						swpw = true;
 						StartCoroutine(MyMethod2());

@@ -58,6 +58,15 @@ public class MenuModuloRadon : MonoBehaviour {
         try { ModuloVars.GetComponent<MikuPersonalize>().outfit2 = Load.LoadFloat("Outfit2"); }
         catch { ModuloVars.GetComponent<MikuPersonalize>().outfit2 = 0; }
 
+        // BtnSave saves the colors from MikuPersonalize, so the saved ones go back there too.
+        if (ModuloVars.GetComponent<MikuPersonalize>().outfit2 == 1)
+        {
+            ModuloVars.GetComponent<MikuPersonalize>().ColorS = Load.LoadColor("ColorS");
+            ModuloVars.GetComponent<MikuPersonalize>().ColorB = Load.LoadColor("ColorB");
+            ModuloVars.GetComponent<MikuPersonalize>().ColorM = Load.LoadColor("ColorM");
+            ModuloVars.GetComponent<MikuPersonalize>().ColorT = Load.LoadColor("ColorT");
+        }
+
         // For 1 to 4 only the chosen accessory's renderers are switched on here, and the others
         // keep their state from the scene. Only a value of 0 switches them all off.
         if (ModuloVars.GetComponent<MikuPersonalize>().acc == 1)

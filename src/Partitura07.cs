@@ -62,8 +62,8 @@ public class Partitura07 : MonoBehaviour
         
         if (nextlvl == 3)
         {
-            // Only this path turns the trigger on. Reloading after collection does not enable it
-            // here.
+            // Taking the last of the three sheets turns the trigger on here; on a reload with all
+            // three saved, Lvl03SwithTren.Start turns it on.
             GameObject.Find("TPisoTrain2").GetComponent<BoxCollider>().enabled = true;
             
         }

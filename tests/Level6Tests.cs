@@ -54,7 +54,7 @@ public class Level6Tests : GameTest
 	}
 
 	[Fact]
-	public void JuiceHintThenAClickGivesThePowerToPushCubesAndRocksAndTheJuiceGoes()
+	public void JuiceHintThenAClickGivesThePowerToPushCubesAndRocksForTheRestOfTheLevel()
 	{
 		GameObject miku = Miku();
 		Lvl06SGetPower juice = Trigger("Juice", typeof(MeshRenderer), typeof(AudioSource), typeof(rotajuice), typeof(Lvl06SGetPower)).GetComponent<Lvl06SGetPower>();
@@ -90,7 +90,12 @@ public class Level6Tests : GameTest
 		Assert.True(rock.GetComponent<Rigidbody>().velocity.z > 0);
 
 		Player.Run(10f);
-		Assert.Null(GameObject.Find("Juice"));
+		float cubeSpeed = cube.GetComponent<Rigidbody>().velocity.z, rockSpeed = rock.GetComponent<Rigidbody>().velocity.z;
+		Click(cube.gameObject);
+		Click(rock.gameObject);
+		Assert.True(cube.GetComponent<Rigidbody>().velocity.z > cubeSpeed);
+		Assert.True(rock.GetComponent<Rigidbody>().velocity.z > rockSpeed);
+		Assert.Empty(Player.Errors);
 	}
 
 	[Fact]

@@ -89,17 +89,25 @@ public class MenuTests : GameTest
 		Assert.Equal(1f, Load.LoadFloat("Outfit2"));
 		Assert.Equal(colour, Load.LoadColor("ColorB"));
 
-		// The next Start puts the saved look back on; Back then leaves without saving.
+		// The next Start puts the saved look back on, and a save of only another accessory keeps the colours.
 		clothes = Wardrobe();
 		Assert.Equal("MCat", Worn());
 		Assert.Equal("mus1", clothes.blusa.mainTexture.name);
 		Assert.Equal(colour, clothes.blusa.color);
 		Click(GameObject.Find("BtnChibi"));
+		Click(GameObject.Find("BtnSave"));
+		Assert.Equal(3f, Load.LoadFloat("Accesorio"));
+		Assert.Equal(colour, Load.LoadColor("ColorB"));
+
+		// Back leaves without saving.
+		clothes = Wardrobe();
+		Assert.Equal(colour, clothes.blusa.color);
+		Click(GameObject.Find("BtnNeko"));
 		GameObject.Find("BtnBack").GetComponent<MenuModuloBack>().Menu();
 		AssertLoading();
 		Player.Frame();
-		Assert.Null(GameObject.Find("BtnChibi"));
-		Assert.Equal(2f, Load.LoadFloat("Accesorio"));
+		Assert.Null(GameObject.Find("BtnNeko"));
+		Assert.Equal(3f, Load.LoadFloat("Accesorio"));
 	}
 
 	[Fact]
@@ -171,7 +179,7 @@ public class MenuTests : GameTest
 	public void CompletionCountsLevelsAchievementsAndTheEnding()
 	{
 		Save.SaveFloat("NxtLevel", 3);
-		for (int i = 1; i <= 5; i++) Save.SaveFloat("ach" + i, 1);
+		for (int i = 3; i <= 7; i++) Save.SaveFloat("ach" + i, 1);
 		Text subtitles = Comp<Text>("Subtitulos");
 		Obj("Percent", typeof(PercentGame));
 		Player.Frame();

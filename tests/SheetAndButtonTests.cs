@@ -41,7 +41,6 @@ public class SheetAndButtonTests : GameTest
 	[Fact]
 	public void TouchButtonPressesOnlyAtNormalSize()
 	{
-		CrossPlatformInputManager.SetButtonUp("Jump");
 		ButtonHandler buttons = Comp<ButtonHandler>("Jump");
 		Lvl03G03ShooCanon canon = Comp<Lvl03G03ShooCanon>("CanonBala");
 		canon.launchb = Comp<AudioSource>("launch");

@@ -70,12 +70,6 @@ namespace UnityEngine
 		public static string GetString(string key) { return Get(key, ""); }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 
-		public static void DeleteAll()
-		{
-			values = new Dictionary<string, object>();
-			if (File.Exists(Player.PrefsPath)) File.Delete(Player.PrefsPath);
-		}
-
 		internal static void Reload() { values = null; }
 	}
 

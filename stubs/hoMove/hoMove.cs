@@ -60,7 +60,7 @@ public class hoMove : MonoBehaviour
 		{
 			if (!(c is MonoBehaviour script)) continue;
 			MethodInfo m = script.GetType().GetMethod(messages[at], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new System.Type[0], null);
-			if (m != null) m.Invoke(script, null);
+			if (m != null) m.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
 		}
 	}
 }
