@@ -77,7 +77,7 @@ public class Escenario3RotarPiso : MonoBehaviour {
 
 
                 }
-                else if (UnitySampleAssets.CrossPlatformInput.CrossPlatformInputManager.GetAxis("Horizontal") > -1)
+                else if (UnitySampleAssets.CrossPlatformInput.CrossPlatformInputManager.GetAxis("Horizontal") < 0)
                 {
                     if (PisoElevar.transform.position.y >= 5.93)
                     {

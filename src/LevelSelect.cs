@@ -91,8 +91,9 @@ public class LevelSelect : MonoBehaviour
 		GameObject.Find("LoadImg").GetComponent<AudioSource>().Play();
 		
 		// GameObject.Find skips inactive objects, so later lookups of DualTouchMobileControls in
-		// this scene return null.
-		GameObject.Find("DualTouchMobileControls").SetActive (false);
+		// this scene return null, as on a second click.
+		if (GameObject.Find("DualTouchMobileControls") != null)
+			GameObject.Find("DualTouchMobileControls").SetActive (false);
 		 // The int overload of Random.Range excludes its upper bound, so load is 1 to 4, one for
 		 // each case below.
 		 load = Random.Range(1,5);

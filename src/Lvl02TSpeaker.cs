@@ -15,6 +15,7 @@ public class Lvl02TSpeaker : MonoBehaviour
     public Camera camodds1;
     public Camera camodds2;
     public bool swstart;
+    private bool swin;
 
     /// <summary>
     /// Notas01 to Notas10 all start in the same frame, so each delay is measured from the trigger,
@@ -100,7 +101,7 @@ public class Lvl02TSpeaker : MonoBehaviour
             GameObject.Find("CTKeyRe2").GetComponent<Renderer>().material.color = new Color32(255, 255, 255, 0);
             // Set only when the sequence finishes and cleared on exit, so it reads true only after
             // a full run with the player still inside.
-            swstart = true;
+            swstart = swin;
         }
     }
 
@@ -163,8 +164,9 @@ public class Lvl02TSpeaker : MonoBehaviour
                 // Disabling this wall collider lets the player pass once the sequence has been
                 // triggered.
                 GameObject.Find("Pared02Odds").GetComponent<BoxCollider>().enabled = false;
-                // Every entry starts a fresh set of coroutines; entering again within 8 s runs two
-                // overlapping sequences.
+                // Every entry stops the sequence of an earlier entry and starts a fresh one.
+                swin = true;
+                StopAllCoroutines();
                 StartCoroutine(Notas01());
 
                 StartCoroutine(Notas02());
@@ -201,9 +203,10 @@ public class Lvl02TSpeaker : MonoBehaviour
             }
             else if (this.name == "TNSpeakeOdds")
             {
-                // Leaving the Odds zone keeps its audio and effects running; only the flag is
+                // Leaving the Odds zone keeps its audio and effects running; only the flags are
                 // cleared.
                 swstart = false;
+                swin = false;
             }
         }
     }

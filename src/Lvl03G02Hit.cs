@@ -53,8 +53,8 @@ public class Lvl03G02Hit : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// jumpm ends at 3 and the component is disabled, so no further trigger entry restarts the
-	/// game.
+	/// jumpm is 3 from the final push and the component ends disabled, so no further trigger entry
+	/// or exit restarts the game.
 	/// </summary>
 	IEnumerator Final(){
 		GameObject.Find ("G02Sign").GetComponent<Renderer>().material = MComplete;
@@ -88,6 +88,7 @@ public class Lvl03G02Hit : MonoBehaviour
 				}else{
 					rb1.AddForce(Vector3.up * 400);
 					GetComponent<AudioSource>().Play();
+					jumpm = 3;
 					StartCoroutine (Final());
 				}
 			}

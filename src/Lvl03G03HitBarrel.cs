@@ -50,9 +50,9 @@ public class Lvl03G03HitBarrel : MonoBehaviour
 			GameObject.Find ("G03Letras").GetComponent<Renderer>().material = G03MatGreat;
 			GameObject.Find("Target01").GetComponent<AudioSource>().Play();
 			GameObject.Find("CanonBala").GetComponent<Lvl03G03ShooCanon>().swtarget = 1f;
-			// A first hit resets the shot counter so the second barrel gets a full set of
-			// attempts.
-			GameObject.Find("CanonBala").GetComponent<Lvl03G03ShooCanon>().intentos = 1;
+			// A first hit sets the shot counter to 0; the shot's pending reset makes it 1, so the
+			// second barrel gets a full set of attempts.
+			GameObject.Find("CanonBala").GetComponent<Lvl03G03ShooCanon>().intentos = 0;
 			StartCoroutine (Yata01());
 			// The two coroutines run in parallel: the caption at 2 seconds, then the shoot sign
 			// and removal of the first barrel at 4 seconds.

@@ -15,8 +15,8 @@ public class Lvl03G03ShooCanon : MonoBehaviour
 	
 	IEnumerator shooting(){
 		yield return new WaitForSeconds (5f);
-		// After 5 seconds the ball is put back unless both barrels are hit, restoring aim camera,
-		// controls and input.
+		// After 5 seconds the ball is put back unless both barrels are hit, restoring input, and the
+		// aim camera and controls while in cannon mode.
 		if(GameObject.Find("CanonBala").GetComponent<Lvl03G03ShooCanon>().swtarget !=2){
 			projectile.Sleep();
 			projectile.transform.position = new Vector3(-189.3313f, -1.968245f, 171.1816f);
@@ -24,8 +24,11 @@ public class Lvl03G03ShooCanon : MonoBehaviour
 			projectile.WakeUp();
 			swc = false;
 			GameObject.Find ("TSwG03").GetComponent<Lvl03G03TSwG03>().camg0303.enabled = false;
-			GameObject.Find ("TSwG03").GetComponent<Lvl03G03TSwG03>().camg0302.enabled = true;
-			GameObject.Find("DualTouchMobileControls3").GetComponent<Canvas>().enabled = true;
+			// The aim camera and cannon controls come back only while cannon mode is still on.
+			if(enabled){
+				GameObject.Find ("TSwG03").GetComponent<Lvl03G03TSwG03>().camg0302.enabled = true;
+				GameObject.Find("DualTouchMobileControls3").GetComponent<Canvas>().enabled = true;
+			}
 			GameObject.Find("Subtitulos3").GetComponent<Text>().text = string.Empty;
 			// After the ninth miss the counter wraps to 1 and a retry message is shown.
 			intentos++;

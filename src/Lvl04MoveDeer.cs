@@ -37,6 +37,7 @@ public class Lvl04MoveDeer : MonoBehaviour {
 					if(swdeer==2)
 					{
 					GameObject.Find("deer").GetComponent<hoMove>().Resume();
+					swdeer = 1;
 					GameObject.Find("deer").GetComponent<AudioSource>().Play();
 					StartCoroutine(RunDeer ());
 					}

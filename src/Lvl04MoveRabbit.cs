@@ -30,6 +30,7 @@ public class Lvl04MoveRabbit : MonoBehaviour {
 					if(swcone==2)
 					{
 					GameObject.Find("rabbit").GetComponent<hoMove>().Resume();
+					swcone = 1;
 					StartCoroutine(RunRabbit ());
 					}
 		}

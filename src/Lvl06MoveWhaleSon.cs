@@ -72,7 +72,7 @@ public class Lvl06MoveWhaleSon : MonoBehaviour {
 	{
 		// swwf 1 starts a rise at 0.07 per frame up to y 23, and swwf 2 brings the whale back down
 		// to -16.15 and resets swwf to 0.
-		if (whaleson.GetComponent<Lvl06WhaleFree> ().swwf == 1.0f)
+		if (whaleson.GetComponent<Lvl06WhaleFree> ().swwf >= 1.0f)
 		{
 			if (swp == false) {
 				transform.Translate (Time.deltaTime * 0, 0.07f, 0);

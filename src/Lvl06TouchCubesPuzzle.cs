@@ -44,7 +44,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
         vars.GetComponent<Lvl06PuzzleImgVar>().cad = "";
     }
     /// <summary>
-    /// Runs on the copy of the script on the cube that made the mismatch, so every cube carrying
+    /// Uses the fields of the copy of the script on the cube that made the mismatch, so every cube carrying
     /// this script needs vars and all sixteen CFig fields assigned. It does not track the two shown
     /// cubes. It hides both cubes of every pair whose flag is not 2. Only two unmatched cubes can
     /// be face up at once, so the result is the same.
@@ -160,10 +160,9 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                             // Set before the coroutine starts its wait, so taps made during that
                             // second are already blocked.
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            // The coroutine belongs to this component. If this cube is disabled or
-                            // destroyed during the wait, ResetGame never finishes and count stays
-                            // 1.
-                            StartCoroutine(ResetGame());
+                            // The coroutine runs on vars, so it finishes and clears count even
+                            // when this cube is a matched one destroyed during the wait.
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig02" && this.name == "CubeFig02")
@@ -185,7 +184,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig03" && this.name == "CubeFig03")
@@ -211,7 +210,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig04" && this.name == "CubeFig04")
@@ -233,7 +232,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig05" && this.name == "CubeFig05")
@@ -255,7 +254,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig06" && this.name == "CubeFig06")
@@ -277,7 +276,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig07" && this.name == "CubeFig07")
@@ -299,7 +298,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig08" && this.name == "CubeFig08")
@@ -321,7 +320,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig09" && this.name == "CubeFig09")
@@ -343,7 +342,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig10" && this.name == "CubeFig10")
@@ -365,7 +364,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig11" && this.name == "CubeFig11")
@@ -387,7 +386,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig12" && this.name == "CubeFig12")
@@ -409,7 +408,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig13" && this.name == "CubeFig13")
@@ -431,7 +430,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig14" && this.name == "CubeFig14")
@@ -453,7 +452,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig15" && this.name == "CubeFig15")
@@ -475,7 +474,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                     else if (hit.collider.name == "CubeFig16" && this.name == "CubeFig16")
@@ -497,7 +496,7 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
                         else if (vars.GetComponent<Lvl06PuzzleImgVar>().cad != this.name)
                         {
                             vars.GetComponent<Lvl06PuzzleImgVar>().count = 1;
-                            StartCoroutine(ResetGame());
+                            vars.GetComponent<Lvl06PuzzleImgVar>().StartCoroutine(ResetGame());
                         }
                     }
                 }

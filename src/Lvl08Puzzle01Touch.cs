@@ -21,6 +21,7 @@ public class Lvl08Puzzle01Touch: MonoBehaviour
 	/// </summary>
 	IEnumerator MikuGo () 
 	{
+		vars.GetComponent <Lvl08Vars>().swgo = true;
 		anim2.SetBool ("Saludar", true);
 		ready2.Play ();
 		GameObject.Find ("Subtitulos").GetComponent <Text>().text = "I did it";
@@ -78,7 +79,7 @@ public class Lvl08Puzzle01Touch: MonoBehaviour
 						vars.GetComponent <AudioSource>().Play ();
 					}
 					//Si se cumple la formula, se activa la secuencia de la miku generada
-					else if(hit.collider.name == "BSmallFill" && this.name == "BSmallFill" && vars.GetComponent <Lvl08Vars>().varb == 1f)
+					else if(hit.collider.name == "BSmallFill" && this.name == "BSmallFill" && vars.GetComponent <Lvl08Vars>().varb == 1f && !vars.GetComponent <Lvl08Vars>().swgo)
 					{
 						txtsmall.GetComponent <TextMesh>().text = "3 LT";
 						txtbig.GetComponent <TextMesh>().text = "1 LT";
@@ -94,7 +95,8 @@ public class Lvl08Puzzle01Touch: MonoBehaviour
 					else if(hit.collider.name == "BSmallCombine" && this.name == "BSmallCombine")
 					{
 						// A full pair or an empty pair has nothing to pour, so only the small
-						// jug's sound plays. Any state not listed also changes nothing.
+						// jug's sound plays. Any state not listed, and 4 + 0 once solved, also
+						// changes nothing.
 						if (vars.GetComponent <Lvl08Vars>().vars == 3f && vars.GetComponent <Lvl08Vars>().varb == 5f) {
 							txtsmall.GetComponent<AudioSource>().Play();
 						} else if (vars.GetComponent <Lvl08Vars>().vars == 0f && vars.GetComponent <Lvl08Vars>().varb == 0f) {
@@ -144,7 +146,7 @@ public class Lvl08Puzzle01Touch: MonoBehaviour
 							txtbig.GetComponent <TextMesh>().text = "5 LT"; 	
 							vars.GetComponent <Lvl08Vars>().vars = 2f;
 							vars.GetComponent <Lvl08Vars>().varb = 5f;
-						} else if (vars.GetComponent <Lvl08Vars>().varb == 4f && vars.GetComponent <Lvl08Vars>().vars == 0f) {
+						} else if (vars.GetComponent <Lvl08Vars>().varb == 4f && vars.GetComponent <Lvl08Vars>().vars == 0f && !vars.GetComponent <Lvl08Vars>().swgo) {
 							txtsmall.GetComponent <TextMesh>().text = "3 LT";
 							txtbig.GetComponent <TextMesh>().text = "1 LT";
 							vars.GetComponent <Lvl08Vars>().vars = 3f;

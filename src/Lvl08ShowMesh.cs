@@ -56,7 +56,9 @@ public class Lvl08ShowMesh : MonoBehaviour
 			else if(this.name == "TArigatou" && !GameObject.Find ("TArigatou").GetComponent<AudioSource>().isPlaying )
 			{				
 				Save.SavePos("MikuPos", MikuPos);
-				GameObject.Find ("CubeTurtle").GetComponent <AudioSource>().Play();
+				// Island_02 destroys CubeTurtle, so its sound plays only while it is still there.
+				if(GameObject.Find ("CubeTurtle") != null)
+					GameObject.Find ("CubeTurtle").GetComponent <AudioSource>().Play();
 				GameObject.Find ("TArigatou").GetComponent <AudioSource>().Play();
 				Destroy (GameObject.Find("TArigatou"), 6f);
 			}

@@ -7,4 +7,6 @@ public class Lvl08Vars : MonoBehaviour
 {
 	public float varb;
 	public float vars;
+	// Set when the puzzle is solved, so the win runs once.
+	public bool swgo;
 }

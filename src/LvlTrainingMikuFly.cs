@@ -5,8 +5,8 @@ using UnitySampleAssets.Characters.ThirdPerson;
 
 
 /// <summary>
-/// Each player entry starts a new 10 second coroutine, so entering again while one runs lets the
-/// first end re-enable control early.
+/// Each player entry restarts the 10 second coroutine, so control comes back 10 seconds after the
+/// last entry.
 /// </summary>
 public class LvlTrainingMikuFly : MonoBehaviour 
 {
@@ -48,6 +48,7 @@ public class LvlTrainingMikuFly : MonoBehaviour
 
 		if (other.gameObject.tag == "Player") 
 		{
+			StopAllCoroutines();
 			StartCoroutine(MyMethod());
 			
 		}//-------------------other

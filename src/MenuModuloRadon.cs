@@ -232,6 +232,7 @@ public class MenuModuloRadon : MonoBehaviour {
         ModuloVars.GetComponent<MikuPersonalize>().ColorS = Texturas.GetComponent<MenuModuloTexturas>().Skirt.color;
         ModuloVars.GetComponent<MikuPersonalize>().ColorB = Texturas.GetComponent<MenuModuloTexturas>().blusa.color;
         ModuloVars.GetComponent<MikuPersonalize>().ColorM = Texturas.GetComponent<MenuModuloTexturas>().manillas.color;
+        ModuloVars.GetComponent<MikuPersonalize>().ColorT = Texturas.GetComponent<MenuModuloTexturas>().tenis.color;
 
         Texturas.GetComponent<MenuModuloTexturas>().blusa.SetTexture("_MainTex", Texturas.GetComponent<MenuModuloTexturas>().orig1);
         Texturas.GetComponent<MenuModuloTexturas>().Skirt.SetTexture("_MainTex", Texturas.GetComponent<MenuModuloTexturas>().orig2);

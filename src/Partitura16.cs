@@ -64,8 +64,7 @@ public class Partitura16 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// A saved check clears the squid objects and cubes on load, but this method leaves the pickup
-	/// itself in place.
+	/// A saved check clears the squid objects, the cubes and the pickup itself on load.
 	/// </summary>
 	void Start()
 	{
@@ -83,6 +82,7 @@ public class Partitura16 : MonoBehaviour {
 			Destroy(GameObject.Find("SquidTrig02"));
 			Destroy(GameObject.Find("CubesSquid"));
 			Destroy(GameObject.Find("Squid"));
+			Destroy(GameObject.Find("Partitura16"));
 		}
 	}
 }

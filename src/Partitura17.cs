@@ -90,7 +90,7 @@ public class Partitura17 : MonoBehaviour {
 		Destroy (GameObject.Find ("TibuTrig02"));
 		Destroy (GameObject.Find ("CubeFig"));
 		Destroy (GameObject.Find ("Tiburon"));
-			
+		Destroy (GameObject.Find ("Partitura17"));
 			
 		}
 	}

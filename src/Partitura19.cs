@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Pickup triggered by the tag "miku" instead of "Player"; no Start, so it reappears on reload.
+/// Pickup triggered by the tag "miku" instead of "Player"; Start removes it once it is saved.
 /// </summary>
 public class Partitura19 : MonoBehaviour {
 
@@ -51,5 +51,17 @@ public class Partitura19 : MonoBehaviour {
 			Save.SaveFloat("PartiCheck19", 1);
 			StartCoroutine (MyMethod ());
 		}	
+	}
+	
+	// Already collected in the save, so the pickup is removed on load.
+	void Start () {
+		try{
+			swp = Load.LoadFloat ("PartiCheck19");
+		} catch {
+			swp = 0;
+		}
+		if (swp == 1) {
+			Destroy (GameObject.Find ("Partitura19"));
+		}
 	}
 }

@@ -52,4 +52,16 @@ public class Partitura20 : MonoBehaviour {
 			StartCoroutine (MyMethod ());
 		}	
 	}
+	
+	// Already collected in the save, so the pickup is removed on load.
+	void Start () {
+		try{
+			swp = Load.LoadFloat ("PartiCheck20");
+		} catch {
+			swp = 0;
+		}
+		if (swp == 1) {
+			Destroy (GameObject.Find ("Partitura20"));
+		}
+	}
 }

@@ -52,4 +52,16 @@ public class Partitura21 : MonoBehaviour {
 			StartCoroutine (MyMethod ());
 		}	
 	}
+	
+	// Already collected in the save, so the pickup is removed on load.
+	void Start () {
+		try{
+			swp = Load.LoadFloat ("PartiCheck21");
+		} catch {
+			swp = 0;
+		}
+		if (swp == 1) {
+			Destroy (GameObject.Find ("Partitura21"));
+		}
+	}
 }

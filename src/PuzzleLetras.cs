@@ -120,7 +120,7 @@ public class PuzzleLetras : MonoBehaviour {
 					// M only starts from an empty string; stepping on it mid-sequence does
 					// nothing.
 					if (GameObject.Find ("Trigers").GetComponent<ControlTrigers> ().nomb == string.Empty) {
-						GameObject.Find ("TLetra01").GetComponent<Renderer> ().material.color = new Color (0, 171, 255);
+						GameObject.Find ("TLetra01").GetComponent<Renderer> ().material.color = new Color32 (0, 171, 255, 255);
 						GameObject.Find ("PLetraM").GetComponent<ParticleSystem> ().Play ();
 						
 						audio1.Play ();
@@ -136,7 +136,7 @@ public class PuzzleLetras : MonoBehaviour {
 					// Letters that don't follow the current prefix are ignored unless a branch
 					// below resets.
 					if (GameObject.Find ("Trigers").GetComponent<ControlTrigers> ().nomb == "M") {
-						GameObject.Find ("TLetra02").GetComponent<Renderer> ().material.color = new Color (0, 171, 255);
+						GameObject.Find ("TLetra02").GetComponent<Renderer> ().material.color = new Color32 (0, 171, 255, 255);
 						GameObject.Find ("PLetraI").GetComponent<ParticleSystem> ().Play ();
 						
 						audio1.Play ();
@@ -151,7 +151,7 @@ public class PuzzleLetras : MonoBehaviour {
 				} else if (this.name == "TrigerK") {
 
 					if (GameObject.Find ("Trigers").GetComponent<ControlTrigers> ().nomb == "MI") {
-						GameObject.Find ("TLetra03").GetComponent<Renderer> ().material.color = new Color (0, 171, 255);
+						GameObject.Find ("TLetra03").GetComponent<Renderer> ().material.color = new Color32 (0, 171, 255, 255);
 						GameObject.Find ("PLetraK").GetComponent<ParticleSystem> ().Play ();
 						
 						audio1.Play ();
@@ -171,7 +171,7 @@ public class PuzzleLetras : MonoBehaviour {
 				} else if (this.name == "TrigerU") {
 
 					if (GameObject.Find ("Trigers").GetComponent<ControlTrigers> ().nomb == "MIK") {
-						GameObject.Find ("TLetra04").GetComponent<Renderer> ().material.color = new Color (0, 171, 255);
+						GameObject.Find ("TLetra04").GetComponent<Renderer> ().material.color = new Color32 (0, 171, 255, 255);
 						GameObject.Find ("PLetraU").GetComponent<ParticleSystem> ().Play ();
 						
 						audio1.Play ();

@@ -123,6 +123,8 @@ namespace UnityEngine
 			return c;
 		}
 
+		public void StopAllCoroutines() { foreach (Coroutine c in Player.coroutines) if (c.owner == this) c.done = true; }
+
 		public static void print(object message) { Console.WriteLine(message); }
 	}
 
