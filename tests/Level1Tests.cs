@@ -281,6 +281,15 @@ public class Level1Tests : GameTest
 		CrossPlatformInputManager.SetAxisZero("Horizontal");
 		Assert.InRange(floor.transform.position.y, 6.9f, 6.95f);
 		Assert.True(gear.enabled);
+		// Vertical input alone leaves the lift where it is; full left lowers it.
+		CrossPlatformInputManager.SetAxisPositive("Vertical");
+		Player.Run(0.5f);
+		CrossPlatformInputManager.SetAxisZero("Vertical");
+		Assert.InRange(floor.transform.position.y, 6.9f, 6.95f);
+		CrossPlatformInputManager.SetAxisNegative("Horizontal");
+		Player.Run(0.5f);
+		CrossPlatformInputManager.SetAxisZero("Horizontal");
+		Assert.InRange(floor.transform.position.y, 6.4f, 6.45f);
 		Enter(miku, top);
 		Assert.False(lift.GetComponent<Escenario3RotarPiso>().enabled);
 		Assert.False(gear.enabled);

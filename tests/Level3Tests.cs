@@ -397,12 +397,23 @@ public class Level3Tests : GameTest
 			b.camg0301 = cam1; b.camg0302 = cam2; b.camg0303 = cam3;
 		}
 		Vector3 inLine = canon.projectile.transform.position + new Vector3(0, 10, 0);
-		barrels[0].transform.position = inLine;
+		Lvl03G03UIControl ui = Comp<Lvl03G03UIControl>("UIG03");
+		ui.camg0301 = cam1; ui.camg0302 = cam2; ui.camg0303 = cam3;
 		Player.Frame();
 
 		Enter(miku, sw.gameObject);
 		Assert.True(cam2.enabled && !cam1.enabled && !touch.enabled);
 		Player.Run(5.1f);
+		// Leaving by the menu with a ball in the air stays in walking mode when the ball comes back.
+		Press("Jump");
+		ui.Menu();
+		Player.Run(5.1f);
+		Assert.True(cam1.enabled && !cam2.enabled && touch.enabled);
+		Assert.False(GameObject.Find("DualTouchMobileControls3").GetComponent<Canvas>().enabled);
+		Leave(miku);
+		Enter(miku, sw.gameObject);
+		Player.Run(5.1f);
+		barrels[0].transform.position = inLine;
 		Press("Jump");
 		Player.Run(0.1f);
 		Assert.Equal(1f, canon.swtarget);

@@ -234,6 +234,23 @@ public class Level4And5Tests : GameTest
 		Enter(miku, rabbitTrig);
 		Player.Run(1f);
 		Assert.True(deer.transform.position.z > d && rabbit.transform.position.z > r);
+		// During the resumed run a bullet misses the deer and a new entry is ignored, so a later
+		// resume runs its full 4 s.
+		GameObject bullet = Obj("Bala", typeof(SphereCollider));
+		bullet.tag = "Balas";
+		Enter(bullet, deerTrig);
+		Assert.True(deerTrig.GetComponent<BoxCollider>().enabled);
+		miku.transform.position = new Vector3(0, -50, 0);
+		Player.Frame();
+		Enter(miku, rabbitTrig);
+		Player.Run(3.1f);
+		miku.transform.position = new Vector3(0, -50, 0);
+		Player.Frame();
+		Enter(miku, rabbitTrig);
+		Player.Run(1.5f);
+		r = rabbit.transform.position.z;
+		Player.Run(0.5f);
+		Assert.True(rabbit.transform.position.z > r);
 
 		Enter(miku, bear.gameObject);
 		Assert.True(anim.GetBool("Kowai"));

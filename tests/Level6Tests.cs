@@ -126,13 +126,17 @@ public class Level6Tests : GameTest
 	public void MatchingPairGoesAndTheSharkSwitchPlacesSheet17()
 	{
 		GameObject miku = Miku();
-		Puzzle();
+		Lvl06PuzzleImgVar vars = Puzzle();
 		Click(GameObject.Find("CubeFig01"));
 		Click(GameObject.Find("CubeFig14"));
 		Assert.True(GameObject.Find("CubePartiTibu").GetComponent<AudioSource>().isPlaying);
+		// A fresh pick, then a tap on a matched cube that is still going, lets go after a second.
+		Click(GameObject.Find("CubeFig02"));
+		Click(GameObject.Find("CubeFig01"));
 		Player.Run(1.1f);
 		Assert.Null(GameObject.Find("CubeFig01"));
 		Assert.Null(GameObject.Find("CubeFig14"));
+		Assert.Equal(0f, vars.count);
 
 		GameObject sw = Trigger("TibuTrig01", typeof(Lvl06SwithTibu));
 		sw.GetComponent<Lvl06SwithTibu>().anim = miku.GetComponent<Animator>();
@@ -365,6 +369,11 @@ public class Level6Tests : GameTest
 		}
 		Player.Run(9f);
 		Assert.Equal("par18", Assert.Single(Player.Drawn).name);
+
+		Player.Clear();
+		foreach (System.Type t in new[] { typeof(Partitura16), typeof(Partitura17), typeof(Partitura18) }) Obj(t.Name, t);
+		Player.Frame();
+		foreach (GameObject p in parts) Assert.Null(GameObject.Find(p.name));
 	}
 
 	// Extra cases

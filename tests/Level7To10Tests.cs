@@ -253,6 +253,31 @@ public class Level7To10Tests : GameTest
 		Assert.True(loadCam.enabled);
 	}
 
+	[Fact]
+	public void Sheets19To21CountOnTouchAndStayTakenAfterAReload()
+	{
+		Save.SaveInt("Saveparti", 18);
+		TexturasSheets sheets = Comp<TexturasSheets>("Partituras", typeof(AudioSource));
+		sheets.Par19Tex = Tex("par19"); sheets.Par20Tex = Tex("par20"); sheets.Par21Tex = Tex("par21");
+		GameObject miku = Miku();
+		miku.tag = "miku";
+		Type[] kinds = { typeof(Partitura19), typeof(Partitura20), typeof(Partitura21) };
+		foreach (Type t in kinds) Trigger(t.Name, t);
+		Player.Frame();
+
+		foreach (Type t in kinds)
+		{
+			Enter(miku, GameObject.Find(t.Name));
+			Player.Run(3.1f);
+		}
+		Assert.Equal(21, Load.LoadInt("Saveparti"));
+
+		Player.Clear();
+		foreach (Type t in kinds) Obj(t.Name, t);
+		Player.Frame();
+		foreach (Type t in kinds) Assert.Null(GameObject.Find(t.Name));
+	}
+
 	// Level 8
 
 	[Fact]
@@ -366,6 +391,10 @@ public class Level7To10Tests : GameTest
 		Player.Run(5f);
 		Assert.Equal("", subs.text);
 		Assert.Null(GameObject.Find("Dest"));
+		// Once solved, filling the small jug again does not send her off a second time.
+		Click(fillSmall);
+		Assert.False(anim.GetBool("Saludar"));
+		Assert.Empty(Player.Errors);
 	}
 
 	[Fact]
@@ -407,6 +436,14 @@ public class Level7To10Tests : GameTest
 		Player.Frame();
 		Assert.Null(GameObject.Find("CercaPuerta"));
 		Assert.True(turtle.enabled);
+
+		// With CubeTurtle gone, TArigatou still says its thanks and goes 6 s later.
+		Lvl08ShowMesh thanks = Trigger("TArigatou", typeof(AudioSource), typeof(Lvl08ShowMesh)).GetComponent<Lvl08ShowMesh>();
+		thanks.MikuPos = miku;
+		Enter(miku, thanks.gameObject);
+		Assert.True(thanks.GetComponent<AudioSource>().isPlaying);
+		Player.Run(6.1f);
+		Assert.Null(GameObject.Find("TArigatou"));
 	}
 
 	[Fact]
