@@ -43,6 +43,8 @@ public class Lvl05Fly : MonoBehaviour {
         if (other.gameObject.tag == "Player")
         {
 
+            // Each entry restarts the 10 seconds, so control comes back 10 seconds after the last.
+            StopAllCoroutines();
             StartCoroutine(MyMethod()); 
 
         }
