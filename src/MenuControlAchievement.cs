@@ -141,62 +141,62 @@ public class MenuControlAchievement : MonoBehaviour {
 		// Nothing here turns them off again.
 		if (ach4 == 1){
 			GameObject.Find("Status04").GetComponent<Renderer>().material = AchUblk;
-			((MeshRenderer)GameObject.Find("MikuFigure01ID1").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("MikuFigure01ID2").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("MikuFigure01ID3").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("MikuFigure01ID1").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("MikuFigure01ID2").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("MikuFigure01ID3").GetComponent<MeshRenderer>().enabled = true;
 		}
 		if (ach5 == 1){
 			GameObject.Find("Status05").GetComponent<Renderer>().material = AchUblk;
-			((MeshRenderer)GameObject.Find("Earth").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("Earth").GetComponent<MeshRenderer>().enabled = true;
 		}
 		if (ach6 == 1){
 			GameObject.Find("Status06").GetComponent<Renderer>().material = AchUblk;
-			((MeshRenderer)GameObject.Find("MikuFigure02ID1").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("MikuFigure02ID2").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("MikuFigure02ID3").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("MikuFigure02ID1").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("MikuFigure02ID2").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("MikuFigure02ID3").GetComponent<MeshRenderer>().enabled = true;
 		}
 		if (ach7 == 1){
 			GameObject.Find("Status07").GetComponent<Renderer>().material = AchUblk;
-			((MeshRenderer)GameObject.Find("Achi39").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("Achi39").GetComponent<MeshRenderer>().enabled = true;
 		}
 		// RABBIT is drawn by a SkinnedMeshRenderer, not a MeshRenderer, so the component type must
 		// match or GetComponent returns null.
 		if (ach8 == 1){
 			GameObject.Find("Status08").GetComponent<Renderer>().material = AchUblk;
-			((SkinnedMeshRenderer)GameObject.Find("RABBIT").GetComponent<SkinnedMeshRenderer>()).enabled = true;
+			GameObject.Find("RABBIT").GetComponent<SkinnedMeshRenderer>().enabled = true;
 		}
 		if (ach9 == 1){
 			GameObject.Find("Status09").GetComponent<Renderer>().material = AchUblk;
-			((MeshRenderer)GameObject.Find("CrystalOre01").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("CrystalOre02").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("CrystalOre03").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("CrystalOre01").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("CrystalOre02").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("CrystalOre03").GetComponent<MeshRenderer>().enabled = true;
 		}
 		if (ach10 == 1){
 			GameObject.Find("Status10").GetComponent<Renderer>().material = AchUblk;
-			((MeshRenderer)GameObject.Find("MikuFigure03ID1").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("MikuFigure03ID2").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("MikuFigure03ID3").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("MikuFigure03ID1").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("MikuFigure03ID2").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("MikuFigure03ID3").GetComponent<MeshRenderer>().enabled = true;
 		}
 		// The fish needs both its skinned renderer and its Animation component enabled to show
 		// moving.
 		if (ach11 == 1){
 			GameObject.Find("Status11").GetComponent<Renderer>().material = AchUblk;
-			((SkinnedMeshRenderer)GameObject.Find("FishAchiev").GetComponent<SkinnedMeshRenderer>()).enabled = true;
-			((Animation)GameObject.Find("Fish").GetComponent<Animation>()).enabled = true;		
+			GameObject.Find("FishAchiev").GetComponent<SkinnedMeshRenderer>().enabled = true;
+			GameObject.Find("Fish").GetComponent<Animation>().enabled = true;		
 		}
 		if (ach12 == 1){
 			GameObject.Find("Status12").GetComponent<Renderer>().material = AchUblk;
-			((MeshRenderer)GameObject.Find("MikuFigure04ID1").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("MikuFigure04ID2").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("MikuFigure04ID3").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("MikuFigure04ID1").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("MikuFigure04ID2").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("MikuFigure04ID3").GetComponent<MeshRenderer>().enabled = true;
 		}
 		if (ach13 == 1){
 			GameObject.Find("Status13").GetComponent<Renderer>().material = AchUblk;
-			((MeshRenderer)GameObject.Find("Pumpkin01").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("Pumpkin01").GetComponent<MeshRenderer>().enabled = true;
 		}
 		if (ach14 == 1){
 			GameObject.Find("Status14").GetComponent<Renderer>().material = AchUblk;
-			((MeshRenderer)GameObject.Find("NotaParti01").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("NotaParti01").GetComponent<MeshRenderer>().enabled = true;
 			// The particle effect is started here, so it runs only when this flag is set.
 			GameObject.Find("PartiEfect01").GetComponent<ParticleSystem>().Play();	
 		}
@@ -227,29 +227,29 @@ public class MenuControlAchievement : MonoBehaviour {
 		// Only values 0 to 4 are handled. Any other accessory value leaves the renderers in their
 		// scene state.
 		if (acc==1f){
-			((MeshRenderer)GameObject.Find("MWing01").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("MWing02").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("MWing01").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("MWing02").GetComponent<MeshRenderer>().enabled = true;
 		}else if(acc == 2f){			
-			((SkinnedMeshRenderer)GameObject.Find("MCat").GetComponent<SkinnedMeshRenderer>()).enabled = true;
+			GameObject.Find("MCat").GetComponent<SkinnedMeshRenderer>().enabled = true;
 		}else if(acc == 3f){			
-			((MeshRenderer)GameObject.Find("MChibi").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("MChibi").GetComponent<MeshRenderer>().enabled = true;
 		}else if(acc == 4f){			
-			((MeshRenderer)GameObject.Find("Box001").GetComponent<MeshRenderer>()).enabled = true;			
-			((MeshRenderer)GameObject.Find("Box002").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("Box001").GetComponent<MeshRenderer>().enabled = true;			
+			GameObject.Find("Box002").GetComponent<MeshRenderer>().enabled = true;
 		}else if(acc == 0f){
-			((MeshRenderer)GameObject.Find("MWing01").GetComponent<MeshRenderer>()).enabled = false;
-			((MeshRenderer)GameObject.Find("MWing02").GetComponent<MeshRenderer>()).enabled = false;			
-			((MeshRenderer)GameObject.Find("Box001").GetComponent<MeshRenderer>()).enabled = false;			
-			((MeshRenderer)GameObject.Find("Box002").GetComponent<MeshRenderer>()).enabled = false;
-			((MeshRenderer)GameObject.Find("MChibi").GetComponent<MeshRenderer>()).enabled = false;
-			((SkinnedMeshRenderer)GameObject.Find("MCat").GetComponent<SkinnedMeshRenderer>()).enabled = false;
+			GameObject.Find("MWing01").GetComponent<MeshRenderer>().enabled = false;
+			GameObject.Find("MWing02").GetComponent<MeshRenderer>().enabled = false;			
+			GameObject.Find("Box001").GetComponent<MeshRenderer>().enabled = false;			
+			GameObject.Find("Box002").GetComponent<MeshRenderer>().enabled = false;
+			GameObject.Find("MChibi").GetComponent<MeshRenderer>().enabled = false;
+			GameObject.Find("MCat").GetComponent<SkinnedMeshRenderer>().enabled = false;
 		}		
 		// Outfit 1 shows the wings when no accessory is chosen. Because acc is 0 here, this
 		// overrides the hiding done just above.
 		if (outfit==1){
 			if(acc==0f){
-				((MeshRenderer)GameObject.Find("MWing01").GetComponent<MeshRenderer>()).enabled = true;
-				((MeshRenderer)GameObject.Find("MWing02").GetComponent<MeshRenderer>()).enabled = true;
+				GameObject.Find("MWing01").GetComponent<MeshRenderer>().enabled = true;
+				GameObject.Find("MWing02").GetComponent<MeshRenderer>().enabled = true;
 			}
 			// Each outfit swaps the main texture on the four shared materials (blouse, skirt,
 			// wristbands, shoes) held by MenuModuloTexturas on Texturas. These are material

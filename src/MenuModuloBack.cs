@@ -8,7 +8,7 @@ public class MenuModuloBack : MonoBehaviour {
 	private int load;
 	private void Carga () {
 		GameObject.Find("MenuModule").GetComponent<AudioSource>().Play();
-		((Canvas)GameObject.Find("DualTouchMobileControls").GetComponent<Canvas>()).enabled = false;
+		GameObject.Find("DualTouchMobileControls").GetComponent<Canvas>().enabled = false;
 		// The integer Random.Range excludes its upper bound, so load is 1 to 4 and every value
 		// matches a case below.
 		load = Random.Range(1, 5);
@@ -26,7 +26,7 @@ public class MenuModuloBack : MonoBehaviour {
 				GameObject.Find("LoadImg").GetComponent<Renderer>().material.mainTexture = Textura04;
 				break;
 		}
-		((Camera)GameObject.Find("CameraImg").GetComponent<Camera>()).enabled = true;
+		GameObject.Find("CameraImg").GetComponent<Camera>().enabled = true;
 		Application.LoadLevel("Help");
 	}
 	public void Menu () {
