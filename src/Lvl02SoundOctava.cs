@@ -113,7 +113,6 @@ public class Lvl02SoundOctava : MonoBehaviour {
 							GameObject.Find("PlaneStair01").GetComponent<BoxCollider>().enabled = true;
 							GameObject.Find("PlaneStair02").GetComponent<BoxCollider>().enabled = true;
 							GameObject.Find("TNSpeakeOdds").GetComponent<BoxCollider>().enabled = false;
-							GameObject.Find("KeyTriggers").GetComponent<Lvl02SoundOctava> ().enabled = false;
 							Destroy(GameObject.Find("Pared02Odds2"));
 						}
 						else if(hit.collider.name == "TKeyMi" && countnote == "G"){

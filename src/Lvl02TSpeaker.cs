@@ -160,7 +160,6 @@ public class Lvl02TSpeaker : MonoBehaviour
                 GameObject.Find("CTKeySi").GetComponent<Renderer>().material.color   = new Color32(255, 255, 255, 0);
                 GameObject.Find("CTKeyDo2").GetComponent<Renderer>().material.color  = new Color32(255, 255, 255, 0);
                 GameObject.Find("CTKeyRe2").GetComponent<Renderer>().material.color  = new Color32(255, 255, 255, 0);
-                GameObject.Find("KeyTriggers").GetComponent<Lvl02SoundOctava>().enabled = true;
                 // Disabling this wall collider lets the player pass once the sequence has been
                 // triggered.
                 GameObject.Find("Pared02Odds").GetComponent<BoxCollider>().enabled = false;

@@ -26,7 +26,6 @@ public class Lvl03G01UIControl : MonoBehaviour {
 			GameObject.Find ("canom").GetComponent<Lvl03G01ShooCanon> ().enabled = false;
 			GameObject.Find ("miku").GetComponent<Animator> ().enabled = true;
 			GameObject.Find ("miku").GetComponent<ThirdPersonUserControl> ().enabled = true;
-			GameObject.Find ("miku").GetComponent<ThirdPersonUserControl> ().enabled = true;
 			GameObject.Find ("MikuBody").GetComponent<SkinnedMeshRenderer> ().enabled = true;
 			GameObject.Find ("TMiku").GetComponent<TouchMiku> ().enabled = true;
 			GameObject.Find ("DualTouchMobileControls").GetComponent<Canvas> ().enabled = true;

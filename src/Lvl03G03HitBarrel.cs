@@ -71,10 +71,8 @@ public class Lvl03G03HitBarrel : MonoBehaviour
 			// Hands control back to the character and its touch controls, and returns to the main
 			// camera.
 			GameObject.Find ("miku").GetComponent<UnitySampleAssets.Characters.ThirdPerson.ThirdPersonUserControl>().enabled = true;
-			GameObject.Find ("miku").GetComponent<UnitySampleAssets.Characters.ThirdPerson.ThirdPersonUserControl>().enabled = true;
 			GameObject.Find ("miku").GetComponent<Animator>().enabled = true;
 			GameObject.Find ("TMiku").GetComponent<TouchMiku>().enabled=true;
-			GameObject.Find ("CanonBala").GetComponent<Lvl03G03ShooCanon>().enabled = false;
 			GameObject.Find ("CanonLine003").GetComponent<Lvl03G03RotaCanon>().enabled = false;
 			camg0302.enabled = false;
 			camg0303.enabled = false;

@@ -58,7 +58,6 @@ public class Lvl04RadarTrig : MonoBehaviour {
 		
 		}
 
-		// Point07 is cleared twice here; the second write has no further effect.
 		if(other.gameObject.tag == "Hit" && gameObject.tag == "Status5")
 		{
 			radares.Stop();
@@ -66,7 +65,6 @@ public class Lvl04RadarTrig : MonoBehaviour {
 			radares.Play();
 			rs.GetComponent<Lvl04ScopeTrig>().RadarStatus = 5;
 			GameObject.Find ("Subtitulos2").GetComponent<Text>().text = "";
-			GameObject.Find ("Point07").GetComponent<MeshRenderer>().enabled = false;
 			GameObject.Find ("Point07").GetComponent<MeshRenderer>().enabled = false;
 			GameObject.Find ("Point06").GetComponent<MeshRenderer>().enabled = false;
 			GameObject.Find ("Point05").GetComponent<MeshRenderer>().enabled = false;

@@ -76,8 +76,6 @@ public class Partitura24 : MonoBehaviour {
 		// The touch itself changes none of this scenery; everything here is set from the saved
 		// flag at load.
 		if (swp == 1) {
-			// PRain07 and SRain07 are enabled here and again below; both set the same state, so
-			// removing one copy changes nothing.
 			GameObject.Find ("PRain07").GetComponent<MeshRenderer>().enabled = true;
 			GameObject.Find ("Portal_01").GetComponent<MeshRenderer>().enabled = true;
 			// Colliders on the rain planes are enabled separately since visible meshes alone
@@ -132,9 +130,6 @@ public class Partitura24 : MonoBehaviour {
 		
 			GameObject.Find ("PRain06").GetComponent<MeshRenderer>().enabled = true;
 			GameObject.Find ("SRain06").GetComponent<MeshRenderer>().enabled = true;
-			
-			GameObject.Find ("PRain07").GetComponent<MeshRenderer>().enabled = true;
-			GameObject.Find ("SRain07").GetComponent<MeshRenderer>().enabled = true;
 			
 			// The turtle exit parts use skinned and plain renderers, so each needs its own
 			// component type enabled.
