@@ -9,7 +9,7 @@ public class Lvl02PisoTriger : MonoBehaviour {
 	public Texture	msg01;
 	public GameObject Steps;
 	private bool	msgs;
-	private float	varpuzzle2;
+	private float	varpuzzle3;
 	
 	IEnumerator MyMethod () {
 		yield return new WaitForSeconds (10);
@@ -19,9 +19,9 @@ public class Lvl02PisoTriger : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	try {
-		varpuzzle2=Load.LoadFloat ("Lvl02Puzzle03");
+		varpuzzle3=Load.LoadFloat ("Lvl02Puzzle03");
 		}catch{
-		varpuzzle2=0;
+		varpuzzle3=0;
 		}
 	}
 	
@@ -35,7 +35,7 @@ public class Lvl02PisoTriger : MonoBehaviour {
 		 }
 		 // The hint shows only while the saved puzzle value is 0, and at most once while this
 		 // object lives.
-		 if(varpuzzle2==0 && !msgs){
+		 if(varpuzzle3==0 && !msgs){
 		 msgs = true;
 		 StartCoroutine (MyMethod ());
 		 }

@@ -108,8 +108,8 @@ public class Lvl06TouchCubesPuzzle : MonoBehaviour
             RaycastHit hit;
             // Camera.main needs a camera tagged MainCamera in the scene; otherwise it returns null
             // and this line throws on every click.
-            Ray Screen = Camera.main.ScreenPointToRay(Input.mousePosition);
-            if (Physics.Raycast(Screen, out hit))
+            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+            if (Physics.Raycast(ray, out hit))
             {
                 // count is 1 during the one-second mismatch wait and 0 otherwise, and every tap is
                 // ignored while it is 1. A match never sets it, so the player may start a new

@@ -15,14 +15,9 @@ public class Lvl08PosIni : MonoBehaviour
 		
 		if(other.gameObject.tag == "Player")
 		{
-			// Hidden PNube01 or visible, the player goes back to the last checkpoint, "MikuPos";
-			// the checkpoints of the cloud phase (Partitura23, 24) save it too.
-			if(GameObject.Find("PNube01").GetComponent<MeshRenderer>().enabled == false){
+			// Before and after the clouds (PNube01) show, the player goes back to the last
+			// checkpoint, "MikuPos"; the checkpoints of the cloud phase (Partitura23, 24) save it too.
 			Load.LoadPos ("MikuPos", MikuPos);
-			}
-			else{
-				Load.LoadPos("MikuPos", MikuPos);
-			}
 			GameObject.Find ("MikuCaeNo").GetComponent<AudioSource> ().Play ();
 		}
 		
