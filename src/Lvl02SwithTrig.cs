@@ -15,8 +15,8 @@ public class Lvl02SwithTrig : MonoBehaviour {
 	private GameObject SSpica;
 
 	/// <summary>
-	/// 0 means unsolved, 1 means solved; once 1, entering and leaving the plate no longer changes
-	/// anything.
+	/// 0 means unsolved, 1 means solved; once 1, entering and leaving the plate only switches the
+	/// footstep ripples.
 	/// </summary>
 	private float varpuzzle;
 
@@ -46,7 +46,7 @@ public class Lvl02SwithTrig : MonoBehaviour {
 		GameObject.Find("AroT07").GetComponent<MeshRenderer> ().enabled = false;
 		GameObject.Find("AroT08").GetComponent<MeshRenderer> ().enabled = false;
 
-		// Any load failure, such as no saved value yet, is treated as unsolved.
+		// No saved value reads 0, and a failed load is caught as 0; both mean unsolved.
 		try{
 			varpuzzle = Load.LoadFloat("Lvl02Puzzle03");
 		}
@@ -58,7 +58,7 @@ public class Lvl02SwithTrig : MonoBehaviour {
 		// boxes and doors moved to their open x positions.
 		if(varpuzzle == 1){
 			// Color components are in the 0..1 range, so 213 and 255 both clamp to full intensity;
-			// the visible result is cyan-white, not a mid blue.
+			// the visible result is full cyan, not a mid blue.
 			mat1.color = new Color(0, 213, 255);
 			mat2.color = new Color(0, 213, 255);
 			GameObject.Find("CImgP01off").GetComponent<MeshRenderer> ().enabled = false;

@@ -9,7 +9,7 @@ public class Lvl03Achi39 : MonoBehaviour
     {
         try
         {
-            // If ach7 was never saved the load fails and the achievement counts as not earned.
+            // If ach7 was never saved it reads 0, so the achievement counts as not earned.
             swch = Load.LoadFloat("ach7");
         }
         catch

@@ -43,7 +43,7 @@ public class Lvl03SwithTren : MonoBehaviour {
 	{
 		if (other.gameObject.tag == "Player")
 		{
-			// The ride runs once: the reverse of what Lvl03MueveTren gives back on arrival.
+			// The ride runs once: Lvl03MueveTren sets swtrain to 2 on arrival, never back to 0.
 			if(name == "TPisoTrain" && swtrain == 0)
 			{
 				swtrain = 1;
@@ -61,7 +61,7 @@ public class Lvl03SwithTren : MonoBehaviour {
 			}
 			else if(name == "TPisoTrain2")
 			{
-				// Read again at entry, as in level 4.
+				// Read again at entry, since sheets may be taken after Start.
 				nextlvl = Load.LoadFloat ("PartiCheck07") + Load.LoadFloat ("PartiCheck08") + Load.LoadFloat ("PartiCheck09");
 				if(nextlvl == 3)
 				{

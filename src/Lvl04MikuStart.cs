@@ -4,7 +4,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Places the guide at the start of the level and greets the player with "Go!!!".
+/// Puts Miku at the saved checkpoint (PosiCheck 9) or saves where she starts, and greets the
+/// player with "Go!!!".
 /// </summary>
 public class Lvl04MikuStart : MonoBehaviour {
 	public GameObject MikuPos;

@@ -36,7 +36,8 @@ public class Lvl04TrigBearBig : MonoBehaviour {
 	{
 		if (other.gameObject.tag == "Player") 
 		{		
-			// Each entry restarts the roar, so Kowai stays on for 4 seconds after the last entry.
+			// Each entry restarts the roar sequence (the sound only if it has ended), so Kowai stays on
+			// for 4 seconds after the last entry.
 			StopAllCoroutines();
 			StartCoroutine(MikuFear());			
 		}

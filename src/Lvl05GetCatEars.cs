@@ -172,7 +172,8 @@ public class Lvl05GetCatEars : MonoBehaviour
                     
                 }
 
-                // Saved only when no pass was loaded at start, so the write happens once per run.
+                // Saved only when no pass was loaded at start; swm is not set here, so each later entry with
+                // the ears saves the same 1 again.
                 if (swm == 0)
                 {
 

@@ -31,8 +31,8 @@ public class Lvl06AguaWalk : MonoBehaviour {
         if (swwlk)
         {
 
-            // Any nonzero stick or key input restarts the sound if it has stopped, so it plays
-            // only while moving.
+            // Any nonzero stick or key input restarts the sound if it has stopped; nothing stops
+            // it when the input ends.
             if (CrossPlatformInputManager.GetAxis("Horizontal") != 0 || CrossPlatformInputManager.GetAxis("Vertical") != 0)
             {
 

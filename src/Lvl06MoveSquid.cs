@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Slides the squid cage along x once enabled; the result depends on swsq on the squid.
+/// Slides the squid cage along x once swp is set (by Lvl06SwithSquid); the result depends on swsq on the squid.
 /// </summary>
 public class Lvl06MoveSquid : MonoBehaviour {
 	public bool swp;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Mirrors Lvl06MoveTibu for the shark, moving along -x instead of +x.
+/// Mirrors Lvl06MoveSquid for the shark, moving along -x instead of +x.
 /// </summary>
 public class Lvl06MoveTibu : MonoBehaviour {
 	public bool swp;

@@ -13,8 +13,8 @@ public class Lvl06TouchMiku : MonoBehaviour {
 		float finder = 6f;
 	
 	/// <summary>
-	/// Starts all eleven steps at once; each waits its own delay, so they fire every 0.5s from 0.5s
-	/// to 6.5s.
+	/// Starts all eleven steps at once; each waits its own delay, so they fire at 0.5s and then every
+	/// 0.5s from 2s to 6.5s.
 	/// </summary>
 	void LightRoad () {
 		StartCoroutine(Change00());

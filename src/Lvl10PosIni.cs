@@ -35,7 +35,7 @@ public class Lvl10PosIni : MonoBehaviour
     {
         if (other.gameObject.tag == "Player")
         {
-            // Respawn: any collider tagged Player is moved back to the last saved checkpoint.
+            // Respawn: when a collider tagged Player enters, MikuPos goes back to the last saved checkpoint.
             Load.LoadPos("MikuPos", MikuPos);
             this.GetComponent<AudioSource>().Play();
         }

@@ -55,15 +55,15 @@ public class Lvl10Sing : MonoBehaviour
     {              
         yield return new WaitForSeconds(5);
 
-        // On the first pass credito goes 0 → 1 here and then 1 → 5 from the four unconditional
-        // increments in MyMethod2. MyMethod10 at 39 seconds then moves it 5 → 6.
+        // On the first pass credito goes 0 → 1 here. MyMethod2's one increment per pass lifts it
+        // 1 → 5 by the fourth pass, and MyMethod10 at 39 seconds of that pass moves it 5 → 6.
         if (credito == 0)
         {
             WindowsManager.AddWindow(cdt01, 340, 7); 
             credito = 1;
         }
 
-        // On the second pass 6 → 7 here at 5 seconds, so MyMethod2 at 8 seconds sees 7 and shows
+        // On the fifth pass 6 → 7 here at 5 seconds, so MyMethod2 at 8 seconds sees 7 and shows
         // cdt03.
         if (credito == 6) { credito++; }
 

@@ -244,7 +244,7 @@ public class MenuControlAchievement : MonoBehaviour {
 			GameObject.Find("MChibi").GetComponent<MeshRenderer>().enabled = false;
 			GameObject.Find("MCat").GetComponent<SkinnedMeshRenderer>().enabled = false;
 		}		
-		// Outfit 1 shows the wings when no accessory is chosen. Because acc is 0 here, this
+		// Outfit 1 shows the wings when no accessory is chosen. When acc is 0, this
 		// overrides the hiding done just above.
 		if (outfit==1){
 			if(acc==0f){

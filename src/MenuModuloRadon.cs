@@ -123,7 +123,7 @@ public class MenuModuloRadon : MonoBehaviour {
             }
             else
             {
-                // Color32 takes bytes from 0 to 255. Alpha is 0 in every tint this class sets.
+                // Color32 takes bytes from 0 to 255. Alpha is 0 in every fixed tint this class sets.
                 Texturas.GetComponent<MenuModuloTexturas>().Skirt.color = new Color32(113, 93, 93, 0);
                 Texturas.GetComponent<MenuModuloTexturas>().blusa.color = new Color32(113, 93, 93, 0);
                 Texturas.GetComponent<MenuModuloTexturas>().manillas.color = new Color32(113, 93, 93, 0);

@@ -71,8 +71,8 @@ public class Partitura13 : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other)
 	{
-		// The quest counts as complete only on this exact label text. Any other object entering,
-		// the player included, gets the angry reaction.
+		// The quest counts as complete only on this exact label text. Any other text, or any
+		// other object entering, gets the angry reaction.
 		if(other.gameObject.tag == "Player" && textochest.text == "Treasures Complete")
 		{
 

@@ -16,7 +16,7 @@ public class Partitura17 : MonoBehaviour {
 	/// </summary>
 	IEnumerator MyMethod() {
 		
-		// A failed load leaves the count at 0, so the next pickup saves 1.
+		// A failed load leaves the count at 0, so this pickup saves 1.
 		try{
 			countparti = Load.LoadInt ("Saveparti");
 		} catch {

@@ -56,8 +56,8 @@ public class Partitura27 : MonoBehaviour {
 		if (other.gameObject.tag == "Player") { 
 
 			try {
-				// Read before "PartiCheck27" is written, so this pickup counts only if the sum was
-				// already at least 2.
+				// Read before "PartiCheck27" is written, so the portal moves only when the saved
+				// checks already sum to 2 before this touch.
 				portal = Load.LoadFloat("PartiCheck25") + Load.LoadFloat("PartiCheck26") + Load.LoadFloat("PartiCheck27");
 			} catch {
 				portal = 0f;

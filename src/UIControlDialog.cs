@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Modal dialog driven by raycasts from its own camera; each named button collider maps to one
-/// handler, and every handler disables that camera to close the dialog.
+/// handler, and every handler but Yes2, which quits, disables that camera to close the dialog.
 /// </summary>
 public class UIControlDialog : MonoBehaviour {
 
