@@ -376,8 +376,6 @@ public class Level6Tests : GameTest
 		foreach (GameObject p in parts) Assert.Null(GameObject.Find(p.name));
 	}
 
-	// Extra cases
-
 	[Fact]
 	public void MismatchedPairTurnsBackAfterASecond()
 	{

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): renderers, art placeholders, animation, sound, particles,
 // cameras, lights, canvases and 3D text. Each holds its state so a run can be read: the few members for
-// reading it (Animator.GetBool, Animation.isPlaying) are for the host and the tests.
+// reading it (Animator.GetBool, Animation.isPlaying) are for the tests.
 using System.Collections.Generic;
 
 namespace UnityEngine

@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): vectors, rotations, colours, random numbers and time.
-// Only the members that src/ calls, plus Rect for GUI.DrawTexture and Time.time, the clock that the
-// player loop (Player) keeps.
+// Only the members that src/ calls, plus Time.time, the clock that the player loop (Player) keeps.
 using System;
 
 namespace UnityEngine

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): objects, components, scripts and transforms.
-// Only the members that src/ calls, plus, for the host and the tests that play the Unity player's
-// part: the GameObject constructor and AddComponent.
+// Only the members that src/ calls; the GameObject constructor also takes component types, for the
+// host and the tests that play the Unity player's part.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): colliders with simple bounds, rigid bodies and the ray
 // test. Bounds are boxes around the object's position: a box collider's from its scale, a sphere's
-// and a capsule's from their radius (and height) scaled, a mesh collider's from the scale.
+// and a capsule's from Unity's default radius 0.5 (and height 2) scaled, a mesh collider's from the scale.
 using System;
 
 namespace UnityEngine

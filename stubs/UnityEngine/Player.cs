@@ -129,11 +129,11 @@ namespace UnityEngine
 					if (c is Collider col && col.Live) yield return col;
 		}
 
-		static IEnumerable<MonoBehaviour> Scripts(bool enabledOnly)
+		static IEnumerable<MonoBehaviour> Scripts()
 		{
 			foreach (GameObject go in objects.ToArray())
 				foreach (Component c in go.components.ToArray())
-					if (c is MonoBehaviour m && !m.destroyed && m.gameObject.activeInHierarchy && (m.enabled || !enabledOnly)) yield return m;
+					if (c is MonoBehaviour m && !m.destroyed && m.gameObject.activeInHierarchy && m.enabled) yield return m;
 		}
 
 		static void Send(Component target, string message, object arg = null)
@@ -202,9 +202,9 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			frameCount++;
-			foreach (MonoBehaviour m in Scripts(true))
+			foreach (MonoBehaviour m in Scripts())
 				if (!m.started) { m.started = true; Send(m, "Start"); }
-			foreach (MonoBehaviour m in Scripts(true)) Send(m, "FixedUpdate");
+			foreach (MonoBehaviour m in Scripts()) Send(m, "FixedUpdate");
 			foreach (GameObject go in objects.ToArray())
 			{
 				Rigidbody rb = go.GetComponent<Rigidbody>();
@@ -214,7 +214,7 @@ namespace UnityEngine
 			clicking = click.HasValue;
 			if (clicking) Input.mousePosition = click.Value;
 			click = null;
-			foreach (MonoBehaviour m in Scripts(true)) Send(m, "Update");
+			foreach (MonoBehaviour m in Scripts()) Send(m, "Update");
 			foreach (Coroutine c in coroutines.ToArray())
 			{
 				if (c.done || c.owner.destroyed || !c.owner.gameObject.activeInHierarchy) { coroutines.Remove(c); continue; }
@@ -223,7 +223,7 @@ namespace UnityEngine
 				catch (Exception e) { c.done = true; Fail(e); }
 			}
 			Drawn.Clear();
-			foreach (MonoBehaviour m in Scripts(true)) Send(m, "OnGUI");
+			foreach (MonoBehaviour m in Scripts()) Send(m, "OnGUI");
 			Time.time += Step;
 			clicking = false;
 			foreach (var d in destroyQueue.ToArray())

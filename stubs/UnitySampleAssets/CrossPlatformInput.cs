@@ -1,6 +1,6 @@
 // Stand-in for Unity's old sample assets (UnitySampleAssets.CrossPlatformInput): virtual buttons and
-// axes by name. The touch buttons (ButtonHandler) set them; the scripts read them. The host and the
-// tests press through the same calls.
+// axes by name. The touch buttons (ButtonHandler) set them; the scripts read them. The tests press
+// through the same calls.
 using System.Collections.Generic;
 using UnityEngine;
 

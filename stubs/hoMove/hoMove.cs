@@ -1,7 +1,7 @@
 // Stand-in for hoMove, the waypoint mover built on HOTween: a small working replacement. Once
 // started it moves its object from the first waypoint along the others at `speed` units a second.
 // On reaching a waypoint it calls the method named for it (`messages`, by index; empty for none) on
-// its object's scripts, private ones too. The host fills `waypoints` and `messages` as the inspector
+// its object's scripts, private ones too. The tests fill `waypoints` and `messages` as the inspector
 // would.
 using System.Reflection;
 using UnityEngine;
